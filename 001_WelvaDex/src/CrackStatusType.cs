@@ -1,0 +1,8 @@
+namespace WelvaDex
+{
+	public enum CrackStatusType
+	{
+		Recruiting = 1,
+		Started = 2
+	}
+}

@@ -1,0 +1,6 @@
+namespace WelvaDex
+{
+	public enum MatchType
+	{
+	}
+}
