@@ -1,12 +1,9 @@
 using System;
 using System.Collections.Generic;
 using WelvaDex;
-using WelvaDex.Struct;
 
 using UnityEngine;
 
-using Holoville.HOTween;
-using Holoville.HOTween.Plugins;
 
 namespace Ire
 {
@@ -133,17 +130,17 @@ namespace Ire
 								label_name.Text = string.Format(string_request, post.target_character_name);
 								break;
 							case PostSendType.RETAKE_REWARD_ALL:
-								// Only MINE, CATACOMB and SORTIE_ITEM set a text; any other attach
+								// Only Gold, Bone and Item set a text; any other attach
 								// type keeps the prefab's label text.
 								switch((RewardType)post.attach_type)
 								{
-								case RewardType.MINE:
+								case RewardType.Gold:
 									label_name.Text = string.Format(Util.LocalizedContentsString("PostRetakeMineRewardAll"), post.target_character_name);
 									break;
-								case RewardType.CATACOMB:
+								case RewardType.Bone:
 									label_name.Text = string.Format(Util.LocalizedContentsString("PostRetakeCatacombRewardAll"), post.target_character_name);
 									break;
-								case RewardType.SORTIE_ITEM:
+								case RewardType.Item:
 									label_name.Text = string.Format(Util.LocalizedContentsString("PostRetakeRefineryRewardAll"), post.target_character_name);
 									break;
 								}
@@ -151,13 +148,13 @@ namespace Ire
 							case PostSendType.RETAKE_REWARD_HALF:
 								switch((RewardType)post.attach_type)
 								{
-								case RewardType.MINE:
+								case RewardType.Gold:
 									label_name.Text = string.Format(Util.LocalizedContentsString("PostRetakeMineRewardHalf"), post.target_character_name);
 									break;
-								case RewardType.CATACOMB:
+								case RewardType.Bone:
 									label_name.Text = string.Format(Util.LocalizedContentsString("PostRetakeCatacombRewardHalf"), post.target_character_name);
 									break;
-								case RewardType.SORTIE_ITEM:
+								case RewardType.Item:
 									label_name.Text = string.Format(Util.LocalizedContentsString("PostRetakeRefineryRewardHalf"), post.target_character_name);
 									break;
 								}
@@ -193,7 +190,7 @@ namespace Ire
 						case("ItemName"):
 
 							var label_item_name = data as dfLabel;
-							if(post.attach_type == (int)RewardType.SORTIE_ITEM)
+							if(post.attach_type == (int)RewardType.Item)
 							{
 								var item = SystemDataMgr.Instance.ItemMgr.Find(post.attach_item_index, false);
 								label_item_name.Text = Util.LocalizedNameString(item.Localize);
@@ -233,13 +230,13 @@ namespace Ire
 							var post_reward_type = (WelvaDex.RewardType)post.attach_type;
 							switch(post_reward_type)
 							{
-							case RewardType.SORTIE_ITEM:
+							case RewardType.Item:
 								var item = SystemDataMgr.Instance.ItemMgr.Find(post.attach_item_index, false);
 								sprite_icon.SpriteName = Util.AppendString(item.IconName);
 								break;
 							default:
-								// Sprite name is "Icon_" plus the RewardType name, e.g. MINE gives
-								// "Icon_MINE".
+								// Sprite name is "Icon_" plus the RewardType name, e.g. Gold gives
+								// "Icon_Gold".
 								sprite_icon.SpriteName = Util.AppendString("Icon_", System.Enum.GetName(typeof(WelvaDex.RewardType), post.attach_type));
 								break;
 							}
@@ -279,15 +276,15 @@ namespace Ire
 			{
 				switch((WelvaDex.RewardType)post.attach_type)
 				{
-				case RewardType.CATACOMB:
+				case RewardType.Bone:
 					CampMgr.Instance.PlayBoneParticle();
 					break;
                 
-				case RewardType.MINE:
+				case RewardType.Gold:
 					CampMgr.Instance.PlayGoldParticle();
 					break;
                 
-				case RewardType.REFINERY:
+				case RewardType.Gem:
 					CampMgr.Instance.PlayGemParticle();
 					break;
 				}

@@ -135,7 +135,7 @@ namespace Ire
                             dfg.Color = itemColor;
                             break;
                         case "Step":
-                            if (item.Category == ItemCategory.Weapon || item.Category == ItemCategory.Armor)
+                            if (item.Category == ItemCategory.BOOK || item.Category == ItemCategory.EQUIP)
                             {
                                 c1.IsVisible = true;
                                 dfLabel dfs = c1 as dfLabel;

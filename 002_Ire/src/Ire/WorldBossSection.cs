@@ -347,7 +347,7 @@ namespace Ire
 						dfLabel exp = control as dfLabel;
 						// During an active Exp event, EventExp replaces EXP before the bonus is
 						// applied.
-						float exp_value = Player.Instance.EventRunning == (int)WelvaDex.ManageEventType.Exp && Player.Instance.StatusRunningEvent == 1 ? quest.EventExp : quest.EXP;
+						float exp_value = Player.Instance.EventRunning == (int)WelvaDex.ManageEventType.BonusExp && Player.Instance.StatusRunningEvent == 1 ? quest.EventExp : quest.EXP;
 						if (recommendLevelP != 0)
 						{
 							exp_value += exp_value * recommendLevelP;
@@ -355,7 +355,7 @@ namespace Ire
 						}
 						exp.Text = Util.ConvertNumberForm(exp_value);
 
-						if (Player.Instance.EventRunning == (int)WelvaDex.ManageEventType.Exp && Player.Instance.StatusRunningEvent == 1)
+						if (Player.Instance.EventRunning == (int)WelvaDex.ManageEventType.BonusExp && Player.Instance.StatusRunningEvent == 1)
 						{
 							exp.transform.GetChild(0).gameObject.SetActive(true);
 							dfLabel event_text_exp = exp.transform.GetChild(0).GetComponentInChildren<dfLabel>();
@@ -371,14 +371,14 @@ namespace Ire
 						break;
 					case "Gold":
 						dfLabel gold = control as dfLabel;
-						float gold_value =  Player.Instance.EventRunning == (int)WelvaDex.ManageEventType.Gold && Player.Instance.StatusRunningEvent == 1 ? quest.EventGold : quest.Gold;
+						float gold_value =  Player.Instance.EventRunning == (int)WelvaDex.ManageEventType.BonusGold && Player.Instance.StatusRunningEvent == 1 ? quest.EventGold : quest.Gold;
 						if (gold_value != 0)
 						{
 							gold_value += gold_value * recommendLevelP;
 							gold_value = Mathf.Floor(gold_value);
 						}
 						gold.Text = Util.ConvertNumberForm(gold_value);
-						if (Player.Instance.EventRunning == (int)WelvaDex.ManageEventType.Gold && Player.Instance.StatusRunningEvent == 1)
+						if (Player.Instance.EventRunning == (int)WelvaDex.ManageEventType.BonusGold && Player.Instance.StatusRunningEvent == 1)
 						{
 							gold.transform.GetChild(0).gameObject.SetActive(true);
 							dfLabel event_text_gold = gold.transform.GetChild(0).GetComponentInChildren<dfLabel>();
