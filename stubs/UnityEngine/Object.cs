@@ -12,6 +12,31 @@ namespace UnityEngine
 			set { objectName = value; }
 		}
 
+		/// <summary>
+		/// A destroyed object compares equal to null, as in the engine.
+		/// </summary>
+		public static bool operator ==(Object a, Object b)
+		{
+			bool aNull = ReferenceEquals(a, null) || a.destroyed;
+			bool bNull = ReferenceEquals(b, null) || b.destroyed;
+			return aNull || bNull ? aNull && bNull : ReferenceEquals(a, b);
+		}
+
+		public static bool operator !=(Object a, Object b)
+		{
+			return !(a == b);
+		}
+
+		public override bool Equals(object other)
+		{
+			return other is Object o ? this == o : other == null && destroyed;
+		}
+
+		public override int GetHashCode()
+		{
+			return base.GetHashCode();
+		}
+
 		public static T FindObjectOfType<T>() where T : Object
 		{
 			foreach (Component c in EngineHost.Registry)
