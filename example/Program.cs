@@ -29,6 +29,8 @@ namespace Example
 			}
 			Screen.Show(camp);
 
+			RefinerySteps.Run(camp);
+
 			server.Stop();
 		}
 	}

@@ -97,7 +97,7 @@ namespace Ire
 			{
 				GameObject marker = new GameObject(Util.AppendString("Task", task.index));
 				marker.transform.SetParent(transform);
-				marker.AddComponent<dfButton>();
+				marker.AddComponent<dfButton>().Text = task.task_type.ToString();
 				ExpeditionTaskViewer viewer = task.task_type == CampTaskType.WorldBoss ? marker.AddComponent<WorldBossTaskViewer>() : (ExpeditionTaskViewer)marker.AddComponent<RefineryTaskViewer>();
 				viewer.Set(task);
 			}
