@@ -1,0 +1,44 @@
+using Ire;
+using UnityEngine;
+
+namespace Example
+{
+	/// <summary>
+	/// Taps quests of the map: shows a quest's guide, cycles the presets, and starts a quest.
+	/// </summary>
+	public static class QuestGuideSteps
+	{
+		public static void Run(CampMgr camp)
+		{
+			camp.ViewQuest(20001, 1);
+			EngineHost.Frame();
+			QuestGuide guide = Object.FindObjectOfType<QuestGuide>();
+			Screen.Title("Quest guide: 20001 level 1");
+			Screen.Show(guide);
+
+			Tap(guide, "Panel/NextPreset");
+			Tap(guide, "Panel/NextPreset");
+			Screen.Title("Quest guide: next preset twice");
+			Screen.Show(guide.presetName);
+
+			Tap(guide, "Panel/Close");
+			camp.ViewQuest(20003, 1);
+			EngineHost.Frame();
+			Screen.Title("Quest guide: 20003 level 1, its previous quest not cleared");
+			Screen.Show(guide);
+
+			Tap(guide, "Panel/Close");
+			camp.ViewQuest(20002, 1);
+			Tap(guide, "Panel/Start");
+			EngineHost.RunUntil(() => UnityEngine.SceneManagement.SceneManager.GetActiveScene().name != null);
+			Screen.Title("Quest guide: 20002 level 1 started");
+			Screen.Show(guide.presetName);
+		}
+
+		static void Tap(QuestGuide guide, string path)
+		{
+			guide.transform.Find(path).GetComponent<dfButton>().Click();
+			EngineHost.Frame();
+		}
+	}
+}
