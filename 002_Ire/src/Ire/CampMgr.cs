@@ -157,6 +157,7 @@ namespace Ire
 				quest_guide = Object.Instantiate(ResourcesMgr.LoadResource("UI/Camp/QuestGuide") as GameObject).GetComponent<QuestGuide>();
 				quest_guide.transform.SetParent(transform);
 			}
+			quest_guide.Close();
 			quest_guide.Init(SystemDataMgr.Instance.QuestMgr.Find(index, level));
 		}
 
