@@ -22,7 +22,7 @@ namespace Ire.Tests
 
 		static bool Loads()
 		{
-			return EngineHost.RunUntil(() => SceneManager.GetActiveScene().name == "Scene_Game", 3);
+			return EngineHost.RunUntil(() => SceneManager.GetActiveScene().name == "Scene_Game");
 		}
 
 		[Fact]
