@@ -59,6 +59,8 @@ namespace Ire
 					Util.AllRemoveChildControl(this.items);
 					ResourcesMgr.UnLoadResource("UI/Monster/" + profile.Texture.name);
 					this.StopAllCoroutines();
+					StartCoroutine(CheckFreeDown());
+					StartCoroutine(CheckTimeBonus());
 					Init();
 				}
 
@@ -601,6 +603,7 @@ namespace Ire
 			this.clear_count = response.clear_count;
 			this.free_sec = response.remain_free_grade_down_sec;
 			StartCoroutine(CheckFreeDown());
+			StartCoroutine(CheckTimeBonus());
 
 			Init();
 		}
