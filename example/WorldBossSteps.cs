@@ -1,0 +1,44 @@
+using Ire;
+using UnityEngine;
+
+namespace Example
+{
+	/// <summary>
+	/// The world boss: its camp marker opens the section; level down (paid, then the lowest
+	/// level), the next preset, and the start that loads the game scene.
+	/// </summary>
+	public static class WorldBossSteps
+	{
+		public static void Run(CampMgr camp)
+		{
+			camp.transform.Find("Task30001").GetComponent<dfButton>().Click();
+			EngineHost.RunUntil(() => camp.CurSection is WorldBossSection && camp.CloseEnabled);
+			WorldBossSection section = camp.GetSection<WorldBossSection>("WorldBoss");
+			Screen.Title("World boss");
+			Screen.Show(section);
+
+			section.transform.Find("LevelDown").GetComponent<dfButton>().Click();
+			Screen.Title("World boss: level down");
+			Screen.Show(section);
+
+			Object.FindObjectOfType<Popup>().OnOk();
+			EngineHost.RunUntil(() => section.boss_level.Text == "Lv. 10");
+			EngineHost.Run(2);
+			Screen.Title("World boss: level down confirmed");
+			Screen.Show(section);
+
+			section.transform.Find("LevelDown").GetComponent<dfButton>().Click();
+			Screen.Title("World boss: level down again");
+			Screen.Show(section);
+
+			section.transform.Find("NextPreset").GetComponent<dfButton>().Click();
+			Screen.Title("World boss: next preset");
+			Screen.Show(section);
+
+			section.start.Click();
+			EngineHost.RunUntil(() => UnityEngine.SceneManagement.SceneManager.GetActiveScene().name != null);
+			Screen.Title("World boss: start");
+			Screen.Show(section);
+		}
+	}
+}
