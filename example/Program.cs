@@ -29,7 +29,7 @@ namespace Example
 			}
 			Screen.Show(camp);
 			QuestGuideSteps.Run(camp);
-
+			WorldBossSteps.Run(camp);
 			RefinerySteps.Run(camp);
 
 			server.Stop();
