@@ -30,6 +30,7 @@ namespace Example
 			Screen.Show(camp);
 			QuestGuideSteps.Run(camp);
 			WorldBossSteps.Run(camp);
+			ShopSteps.Run(camp);
 			RefinerySteps.Run(camp);
 
 			server.Stop();
