@@ -28,6 +28,7 @@ namespace Example
 					Console.WriteLine("Task marker {0}: {1}, {2} s left", viewer.name, viewer.GetType().Name, viewer.RemainSec());
 			}
 			Screen.Show(camp);
+			CalculatorSteps.Run();
 
 			server.Stop();
 		}
