@@ -32,6 +32,7 @@ namespace Example
 			WorldBossSteps.Run(camp);
 			ShopSteps.Run(camp);
 			RefinerySteps.Run(camp);
+			CalculatorSteps.Run();
 
 			server.Stop();
 		}
