@@ -11,6 +11,7 @@ namespace Ire
 	/// <summary>
 	/// Sends each request to the game server as an encrypted PurePacket by HTTP POST. An answer
 	/// with an error code is shown to the player by its Description, and its callback is not called.
+	/// An answer is read on a later frame, never inside the call that sent it.
 	/// </summary>
 	public class WebController : MonoBehaviour
 	{
@@ -115,6 +116,7 @@ namespace Ire
 		IEnumerator Post<TRes>(string body, System.Action<object> callback)
 		{
 			Task<string> answer = Answer(body);
+			yield return null;
 			while (!answer.IsCompleted)
 				yield return null;
 
