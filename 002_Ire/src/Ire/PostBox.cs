@@ -248,15 +248,17 @@ namespace Ire
 			else
 			{
 				have_post = false;
+				all_receive.IsEnabled = false;
 			}
 		}
 
 		/// <summary>
-		/// Claim-all sends no PostData and leaves post unset, so OnReceivePost plays no particle
-		/// and shows no toast.
+		/// Claim-all sends no PostData and clears post, so OnReceivePost plays no particle and
+		/// shows no toast.
 		/// </summary>
 		public void ReceivePostAll()
 		{
+			post = null;
 			if(have_post)
 				WebController.Instance.ReceivePost(true, null, OnReceivePost);
 		}
