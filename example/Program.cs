@@ -29,6 +29,7 @@ namespace Example
 			}
 			Screen.Show(camp);
 
+			PostBoxSteps.Run(camp);
 			server.Stop();
 		}
 	}
