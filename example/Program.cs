@@ -34,6 +34,7 @@ namespace Example
 			RefinerySteps.Run(camp);
 			CalculatorSteps.Run();
 
+			PostBoxSteps.Run(camp);
 			server.Stop();
 		}
 	}
