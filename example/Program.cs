@@ -28,13 +28,13 @@ namespace Example
 					Console.WriteLine("Task marker {0}: {1}, {2} s left", viewer.name, viewer.GetType().Name, viewer.RemainSec());
 			}
 			Screen.Show(camp);
+			PostBoxSteps.Run(camp);
 			QuestGuideSteps.Run(camp);
 			WorldBossSteps.Run(camp);
 			ShopSteps.Run(camp);
 			RefinerySteps.Run(camp);
 			CalculatorSteps.Run();
 
-			PostBoxSteps.Run(camp);
 			server.Stop();
 		}
 	}

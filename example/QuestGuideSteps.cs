@@ -30,7 +30,7 @@ namespace Example
 			Tap(guide, "Panel/Close");
 			camp.ViewQuest(20002, 1);
 			Tap(guide, "Panel/Start");
-			EngineHost.RunUntil(() => UnityEngine.SceneManagement.SceneManager.GetActiveScene().name != null);
+			EngineHost.RunUntil(() => GameMgr.response is WelvaDex.Res_CreateQuest);
 			Screen.Title("Quest guide: 20002 level 1 started");
 			Screen.Show(guide.presetName);
 		}

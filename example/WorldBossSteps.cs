@@ -36,7 +36,7 @@ namespace Example
 			Screen.Show(section);
 
 			section.start.Click();
-			EngineHost.RunUntil(() => UnityEngine.SceneManagement.SceneManager.GetActiveScene().name != null);
+			EngineHost.RunUntil(() => GameMgr.response is WelvaDex.Res_CreateWorldboss);
 			Screen.Title("World boss: start");
 			Screen.Show(section);
 		}

@@ -12,6 +12,7 @@ namespace Ire
 	public static class SaveDataMgr
 	{
 		static Dictionary<string, string> data;
+		static string data_path;
 
 		static string FilePath
 		{
@@ -22,8 +23,11 @@ namespace Ire
 		{
 			get
 			{
-				if (data == null)
+				if (data_path != FilePath)
+				{
+					data_path = FilePath;
 					data = File.Exists(FilePath) ? JsonHelper.Deserialize<Dictionary<string, string>>(File.ReadAllText(FilePath)) : new Dictionary<string, string>();
+				}
 				return data;
 			}
 		}
