@@ -82,7 +82,7 @@ namespace UnityEngine
 					return false;
 				}
 				Frame();
-				System.Threading.Thread.Sleep(5);
+				System.Threading.Thread.Sleep(10);
 			}
 		}
 
