@@ -66,6 +66,8 @@ namespace Ire.Tests
 				dfButton add_buy = reward.binding.GetComponent<dfButton>();
 				EngineHost.Run(0.8f);
 				Assert.False(reward.item_list.IsInteractive);
+				reward.item_list.Controls[0].Click();
+				Assert.Null(test.Camp.ItemInfo);
 				add_buy.Click();
 				EngineHost.Run(0.1f);
 				Assert.True(reward.item_list.IsInteractive);

@@ -37,16 +37,6 @@ namespace UnityEngine
 			get { return new Color(0f, 1f, 0f, 1f); }
 		}
 
-		public static Color red
-		{
-			get { return new Color(1f, 0f, 0f, 1f); }
-		}
-
-		public static Color clear
-		{
-			get { return new Color(0f, 0f, 0f, 0f); }
-		}
-
 		public override string ToString()
 		{
 			return string.Format(CultureInfo.InvariantCulture, "RGBA({0:F3}, {1:F3}, {2:F3}, {3:F3})", r, g, b, a);

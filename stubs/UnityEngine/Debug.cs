@@ -36,8 +36,7 @@ namespace UnityEngine
 			{
 				if (dataPath == null)
 				{
-					string fromEnvironment = System.Environment.GetEnvironmentVariable("IRE_PERSISTENT_DATA_PATH");
-					dataPath = string.IsNullOrEmpty(fromEnvironment) ? Path.Combine(Path.GetTempPath(), "Ire", "persistent") : fromEnvironment;
+					dataPath = Path.Combine(Path.GetTempPath(), "Ire", "persistent");
 				}
 				Directory.CreateDirectory(dataPath);
 				return dataPath;

@@ -17,7 +17,6 @@ namespace UnityEngine
 		{
 			frameCount++;
 			Now += deltaTime;
-			Time.deltaTime = deltaTime;
 			List<MonoBehaviour> snapshot = new List<MonoBehaviour>();
 			foreach (Component c in Registry)
 			{
@@ -97,7 +96,6 @@ namespace UnityEngine
 			coroutines.Clear();
 			Now = 0;
 			frameCount = 0;
-			Time.deltaTime = 0;
 			SuspendAwake = 0;
 			SceneManagement.SceneManager.ActiveName = null;
 			Resources.ClearCache();

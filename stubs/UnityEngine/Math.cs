@@ -43,10 +43,5 @@ namespace UnityEngine
 			this.y = y;
 			this.z = z;
 		}
-
-		public static Vector3 zero
-		{
-			get { return new Vector3(0f, 0f, 0f); }
-		}
 	}
 }

@@ -7,8 +7,6 @@ namespace UnityEngine
 		{
 			get { return (float)EngineHost.Now; }
 		}
-
-		public static float deltaTime { get; internal set; }
 	}
 
 	public class Coroutine

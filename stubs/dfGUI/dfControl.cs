@@ -1,19 +1,13 @@
-// Stand-in for the dfGUI user interface library: the base control, with visibility, colour, child controls and clicks.
+// Stand-in for the dfGUI user interface library: the base control, with visibility, colour, child controls and clicks (on an enabled, interactive, shown control).
 using System.Collections.Generic;
 using UnityEngine;
 
 public class dfControl : MonoBehaviour
 {
-	private bool visible = true;
-
 	public bool IsVisible
 	{
-		get { return visible && gameObject.activeSelf; }
-		set
-		{
-			visible = value;
-			gameObject.SetActive(value);
-		}
+		get { return gameObject.activeSelf; }
+		set { gameObject.SetActive(value); }
 	}
 
 	public bool IsEnabled { get; set; } = true;
@@ -47,7 +41,7 @@ public class dfControl : MonoBehaviour
 
 	public void Click()
 	{
-		if (IsEnabled && IsVisible && gameObject.activeInHierarchy)
+		if (IsEnabled && IsInteractive && gameObject.activeInHierarchy)
 		{
 			gameObject.SendMessage("OnClick", this);
 		}
