@@ -116,9 +116,9 @@ namespace Ire
 		IEnumerator Post<TRes>(string body, System.Action<object> callback)
 		{
 			Task<string> answer = Answer(body);
-			yield return null;
-			while (!answer.IsCompleted)
+			do
 				yield return null;
+			while (!answer.IsCompleted);
 
 			TRes response = PurePacket.Deserialize(answer.Result).GetPacket<TRes>();
 			SERVER_ERROR error = (SERVER_ERROR)(int)typeof(TRes).GetField("error_code").GetValue(response);
