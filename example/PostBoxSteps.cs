@@ -24,7 +24,7 @@ namespace Example
 			EngineHost.RunUntil(() => box.reward_confirm.panel.IsVisible);
 			Print(camp, box, "Mailbox: the Item mail (post 4) claimed");
 
-			box.reward_confirm.panel.transform.Find("Close").GetComponent<dfButton>().Click();
+			Screen.Tap(box.reward_confirm.panel, "Close");
 			Claim(box, 2);
 			EngineHost.RunUntil(() => box.post_list.Controls.Count == 4);
 			Print(camp, box, "Mailbox: the Gem mail (post 2) claimed");

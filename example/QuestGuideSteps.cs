@@ -16,29 +16,23 @@ namespace Example
 			Screen.Title("Quest guide: 20001 level 1");
 			Screen.Show(guide);
 
-			Tap(guide, "Panel/NextPreset");
-			Tap(guide, "Panel/NextPreset");
+			Screen.Tap(guide, "Panel/NextPreset");
+			Screen.Tap(guide, "Panel/NextPreset");
 			Screen.Title("Quest guide: next preset twice");
 			Screen.Show(guide.presetName);
 
-			Tap(guide, "Panel/Close");
+			Screen.Tap(guide, "Panel/Close");
 			camp.ViewQuest(20003, 1);
 			EngineHost.Frame();
 			Screen.Title("Quest guide: 20003 level 1, its previous quest not cleared");
 			Screen.Show(guide);
 
-			Tap(guide, "Panel/Close");
+			Screen.Tap(guide, "Panel/Close");
 			camp.ViewQuest(20002, 1);
-			Tap(guide, "Panel/Start");
+			Screen.Tap(guide, "Panel/Start");
 			EngineHost.RunUntil(() => GameMgr.response is WelvaDex.Res_CreateQuest);
 			Screen.Title("Quest guide: 20002 level 1 started");
 			Screen.Show(guide.presetName);
-		}
-
-		static void Tap(QuestGuide guide, string path)
-		{
-			guide.transform.Find(path).GetComponent<dfButton>().Click();
-			EngineHost.Frame();
 		}
 	}
 }

@@ -15,6 +15,15 @@ namespace Example
 		static int toasts_seen;
 		static string scene_seen;
 
+		/// <summary>
+		/// A tap on the button at path under root, and one frame after it.
+		/// </summary>
+		public static void Tap(Component root, string path)
+		{
+			root.transform.Find(path).GetComponent<dfButton>().Click();
+			EngineHost.Frame();
+		}
+
 		public static void Title(string title)
 		{
 			Console.WriteLine();

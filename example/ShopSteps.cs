@@ -39,7 +39,7 @@ namespace Example
 			Entries(reward);
 			Screen.Show(shop);
 
-			reward.panel.transform.Find("Close").GetComponent<dfButton>().Click();
+			Screen.Tap(reward.panel, "Close");
 			shop.Buy(7002);
 			int toasts = camp.Toasts.Count;
 			EngineHost.RunUntil(() => camp.Toasts.Count > toasts);

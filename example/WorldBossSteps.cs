@@ -11,13 +11,13 @@ namespace Example
 	{
 		public static void Run(CampMgr camp)
 		{
-			camp.transform.Find("Task30001").GetComponent<dfButton>().Click();
+			Screen.Tap(camp, "Task30001");
 			EngineHost.RunUntil(() => camp.CurSection is WorldBossSection && camp.CloseEnabled);
 			WorldBossSection section = camp.GetSection<WorldBossSection>("WorldBoss");
 			Screen.Title("World boss");
 			Screen.Show(section);
 
-			section.transform.Find("LevelDown").GetComponent<dfButton>().Click();
+			Screen.Tap(section, "LevelDown");
 			Screen.Title("World boss: level down");
 			Screen.Show(section);
 
@@ -27,11 +27,11 @@ namespace Example
 			Screen.Title("World boss: level down confirmed");
 			Screen.Show(section);
 
-			section.transform.Find("LevelDown").GetComponent<dfButton>().Click();
+			Screen.Tap(section, "LevelDown");
 			Screen.Title("World boss: level down again");
 			Screen.Show(section);
 
-			section.transform.Find("NextPreset").GetComponent<dfButton>().Click();
+			Screen.Tap(section, "NextPreset");
 			Screen.Title("World boss: next preset");
 			Screen.Show(section);
 
