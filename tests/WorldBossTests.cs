@@ -28,7 +28,7 @@ namespace Ire.Tests
 			using (var test = new TestCamp())
 			{
 				WorldBossSection section = Open(test);
-				Assert.Equal("Lv. 9", section.boss_level.Text);
+				Assert.Equal("Lv. 11", section.boss_level.Text);
 				Assert.Equal("2 more clears to level up", section.need_count.Text);
 				Assert.Equal(3, section.step.Value);
 				Assert.True(section.levelStr.IsVisible);
@@ -37,10 +37,10 @@ namespace Ire.Tests
 
 				Click(section, "LevelDown");
 				Popup popup = Object.FindObjectOfType<Popup>();
-				Assert.EndsWith("115", popup.OkText);
+				Assert.EndsWith("105", popup.OkText);
 				popup.OnOk();
 				Assert.True(EngineHost.RunUntil(() => section.boss_level.Text == "Lv. 10"));
-				Assert.Equal(485, test.Server.Account.character_gem);
+				Assert.Equal(495, test.Server.Account.character_gem);
 				string bonus = section.timebonus.Text;
 				EngineHost.Run(2);
 				Assert.NotEqual(bonus, section.timebonus.Text);
