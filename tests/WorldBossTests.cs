@@ -35,13 +35,21 @@ namespace Ire.Tests
 				Assert.Equal("[sprite \"Icon_Bone\"]15", section.start_price.Text);
 				Assert.Equal("Boss event", TestCamp.Child<dfLabel>(section, "StartPrice/Badge/Text").Text);
 
+				Player.Instance.StatusRunningEvent = (int)ManageEvent.End;
+				EngineHost.Frame();
+				Assert.False(section.start_price.transform.GetChild(0).gameObject.activeSelf);
+				string timer = section.timer.Text, bonus = section.timebonus.Text;
+				EngineHost.Run(2);
+				Assert.NotEqual(timer, section.timer.Text);
+				Assert.NotEqual(bonus, section.timebonus.Text);
+
 				Click(section, "LevelDown");
 				Popup popup = Object.FindObjectOfType<Popup>();
 				Assert.EndsWith("105", popup.OkText);
 				popup.OnOk();
 				Assert.True(EngineHost.RunUntil(() => section.boss_level.Text == "Lv. 10"));
 				Assert.Equal(495, test.Server.Account.character_gem);
-				string bonus = section.timebonus.Text;
+				bonus = section.timebonus.Text;
 				EngineHost.Run(2);
 				Assert.NotEqual(bonus, section.timebonus.Text);
 

@@ -363,6 +363,7 @@ namespace Ire
         {
             // The preset is reset even when no quest is open.
             Player.Instance.InvenMgr.preset = -1;
+            this.select_slot = -1;
             if (this.quest == null)
                 return;
 

@@ -671,6 +671,7 @@ namespace Ire
 			// A null quest stops Update from rebuilding a closed section, and resetting the preset
 			// hands -1 back to other screens.
 			Player.Instance.InvenMgr.preset = -1;
+			select_slot = -1;
 			this.quest = null;
 			
 			ResourcesMgr.UnLoadResource("UI/Monster/" + profile.Texture.name);
