@@ -171,7 +171,7 @@ namespace Ire
 
 			// This rule must match the Bone check in CreateWorldboss, or the shown price differs
 			// from the one charged.
-			if (Player.Instance.EventRunning == (int)WelvaDex.ManageEventType.Boss && Player.Instance.StatusRunningEvent == 1)
+			if (Player.Instance.EventRunning == (int)WelvaDex.ManageEventType.Boss && Player.Instance.StatusRunningEvent == (int)WelvaDex.ManageEvent.Start)
 			{
 				start_price.Text = Util.AppendString(Util.SpriteMarkup("Icon_Bone"), Util.ConvertNumberForm(boss.EventStartPrice));
 				// Child 0 of start_price is the event badge.
@@ -195,7 +195,7 @@ namespace Ire
 			var event_section = items.transform.parent.GetChild(items.transform.parent.childCount-1);
 			
 
-			if (Player.Instance.EventRunning == (int)WelvaDex.ManageEventType.Gamble && Player.Instance.StatusRunningEvent == 1)
+			if (Player.Instance.EventRunning == (int)WelvaDex.ManageEventType.Gamble && Player.Instance.StatusRunningEvent == (int)WelvaDex.ManageEvent.Start)
 			{
 				event_section.gameObject.SetActive(true);
 				dfLabel event_text = event_section.GetComponentInChildren<dfLabel>();
@@ -349,7 +349,7 @@ namespace Ire
 						dfLabel exp = control as dfLabel;
 						// During an active Exp event, EventExp replaces EXP before the bonus is
 						// applied.
-						float exp_value = Player.Instance.EventRunning == (int)WelvaDex.ManageEventType.BonusExp && Player.Instance.StatusRunningEvent == 1 ? quest.EventExp : quest.EXP;
+						float exp_value = Player.Instance.EventRunning == (int)WelvaDex.ManageEventType.BonusExp && Player.Instance.StatusRunningEvent == (int)WelvaDex.ManageEvent.Start ? quest.EventExp : quest.EXP;
 						if (recommendLevelP != 0)
 						{
 							exp_value += exp_value * recommendLevelP;
@@ -357,7 +357,7 @@ namespace Ire
 						}
 						exp.Text = Util.ConvertNumberForm(exp_value);
 
-						if (Player.Instance.EventRunning == (int)WelvaDex.ManageEventType.BonusExp && Player.Instance.StatusRunningEvent == 1)
+						if (Player.Instance.EventRunning == (int)WelvaDex.ManageEventType.BonusExp && Player.Instance.StatusRunningEvent == (int)WelvaDex.ManageEvent.Start)
 						{
 							exp.transform.GetChild(0).gameObject.SetActive(true);
 							dfLabel event_text_exp = exp.transform.GetChild(0).GetComponentInChildren<dfLabel>();
@@ -373,14 +373,14 @@ namespace Ire
 						break;
 					case "Gold":
 						dfLabel gold = control as dfLabel;
-						float gold_value =  Player.Instance.EventRunning == (int)WelvaDex.ManageEventType.BonusGold && Player.Instance.StatusRunningEvent == 1 ? quest.EventGold : quest.Gold;
+						float gold_value =  Player.Instance.EventRunning == (int)WelvaDex.ManageEventType.BonusGold && Player.Instance.StatusRunningEvent == (int)WelvaDex.ManageEvent.Start ? quest.EventGold : quest.Gold;
 						if (gold_value != 0)
 						{
 							gold_value += gold_value * recommendLevelP;
 							gold_value = Mathf.Floor(gold_value);
 						}
 						gold.Text = Util.ConvertNumberForm(gold_value);
-						if (Player.Instance.EventRunning == (int)WelvaDex.ManageEventType.BonusGold && Player.Instance.StatusRunningEvent == 1)
+						if (Player.Instance.EventRunning == (int)WelvaDex.ManageEventType.BonusGold && Player.Instance.StatusRunningEvent == (int)WelvaDex.ManageEvent.Start)
 						{
 							gold.transform.GetChild(0).gameObject.SetActive(true);
 							dfLabel event_text_gold = gold.transform.GetChild(0).GetComponentInChildren<dfLabel>();
@@ -485,7 +485,7 @@ namespace Ire
 		/// </summary>
 		public void CreateWorldboss()
 		{
-			var boss_price = (Player.Instance.EventRunning == (int)WelvaDex.ManageEventType.Boss && Player.Instance.StatusRunningEvent == 1 ? boss.EventStartPrice : boss.StartPrice);
+			var boss_price = (Player.Instance.EventRunning == (int)WelvaDex.ManageEventType.Boss && Player.Instance.StatusRunningEvent == (int)WelvaDex.ManageEvent.Start ? boss.EventStartPrice : boss.StartPrice);
 			if (Player.Instance.Bone < boss_price)
 			{			
 				CampMgr.Instance.AddToast(Util.LocalizedContentsString("SHORTAGEBONE"));
