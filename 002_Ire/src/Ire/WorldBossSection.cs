@@ -399,10 +399,10 @@ namespace Ire
 					case "RecommendLv":
 						dfLabel level = control as dfLabel;
 
-						var level_string = quest.RecommendLevel;
+						var recommend_level = quest.RecommendLevel;
 						// Red means the player is below the recommended level. The battle panel
 						// repeats this rule below.
-						if (Player.Instance.Level >= level_string)
+						if (Player.Instance.Level >= recommend_level)
 						{
 						    level.Color = Color.white;
 						}
@@ -411,7 +411,7 @@ namespace Ire
 							level.Color = new Color32(178, 52, 47, 255);
 						
 						}
-						level.Text = string.Format(Util.LocalizedContentsString("RECOMMENDLEVEL"), level_string);
+						level.Text = string.Format(Util.LocalizedContentsString("RECOMMENDLEVEL"), recommend_level);
 						break;
 					case "GuildFame":
 						dfLabel guildFame = control as dfLabel;
@@ -446,8 +446,8 @@ namespace Ire
 					case "RecommendLv":
 						dfLabel level = control as dfLabel;
 						
-						var level_string = quest.RecommendLevel;
-						if (Player.Instance.Level >= level_string)
+						var recommend_level = quest.RecommendLevel;
+						if (Player.Instance.Level >= recommend_level)
 						{
 						    level.Color = Color.white;
 						}
@@ -456,7 +456,7 @@ namespace Ire
 							level.Color = new Color32(178, 52, 47, 255);
 							
 						}
-						level.Text = string.Format(Util.LocalizedContentsString("RECOMMENDLEVEL"), level_string);
+						level.Text = string.Format(Util.LocalizedContentsString("RECOMMENDLEVEL"), recommend_level);
 						break;
 				}
 			}
