@@ -121,13 +121,13 @@ namespace Ire
 								label_name.Text = string.Format(string_unlock, Util.LocalizedNameString(post.quest_index.ToString()));
 								break;
 							case PostSendType.STEAL_RESULT:
-								string string_propose = Util.LocalizedContentsString(Util.AppendString("Post", post_type.ToString()));
-								label_name.Text = string.Format(string_propose, post.target_character_name, Util.LocalizedNameString(post.quest_index.ToString()));
+								string string_steal_result = Util.LocalizedContentsString(Util.AppendString("Post", post_type.ToString()));
+								label_name.Text = string.Format(string_steal_result, post.target_character_name, Util.LocalizedNameString(post.quest_index.ToString()));
 								break;
 							case PostSendType.STEAL_LOSE:
 							case PostSendType.CORRUPT: 
-								string string_request = Util.LocalizedContentsString(Util.AppendString("Post", post_type.ToString()));
-								label_name.Text = string.Format(string_request, post.target_character_name);
+								string string_steal_lose = Util.LocalizedContentsString(Util.AppendString("Post", post_type.ToString()));
+								label_name.Text = string.Format(string_steal_lose, post.target_character_name);
 								break;
 							case PostSendType.RETAKE_REWARD_ALL:
 								// Only Gold, Bone and Item set a text; any other attach
@@ -182,8 +182,8 @@ namespace Ire
 								label_name.Text = post.target_character_name;
 								break;
 							default:
-								string string_bm = Util.LocalizedContentsString(Util.AppendString("Post", post_type.ToString()));
-								label_name.Text = string.Format(string_bm, post.target_character_name, Util.LocalizedNameString(post.quest_index.ToString()));
+								string string_default = Util.LocalizedContentsString(Util.AppendString("Post", post_type.ToString()));
+								label_name.Text = string.Format(string_default, post.target_character_name, Util.LocalizedNameString(post.quest_index.ToString()));
 								break;
 							}
 							break;
