@@ -87,17 +87,17 @@ namespace Ire
 					// Signal events stay off while the row's labels are being set.
 					object_post.AllowSignalEvents = false;
                     
-					int itemCount = object_post.Controls.Count;
-					for(int index = 0; index < itemCount; ++index)
+					int control_count = object_post.Controls.Count;
+					for(int index = 0; index < control_count; ++index)
 					{
-						var data = object_post.Controls[index];
+						var control = object_post.Controls[index];
 						// Children are matched by name, so a prefab child with another name is
 						// left untouched.
-						switch(data.name)
+						switch(control.name)
 						{
 						case("Name"):
 
-							var label_name = data as dfLabel;
+							var label_name = control as dfLabel;
 							PostSendType post_type = (PostSendType)post.post_type;
 
 							switch(post_type)
@@ -189,7 +189,7 @@ namespace Ire
 							break;
 						case("ItemName"):
 
-							var label_item_name = data as dfLabel;
+							var label_item_name = control as dfLabel;
 							if(post.attach_type == (int)RewardType.Item)
 							{
 								var item = SystemDataMgr.Instance.ItemMgr.Find(post.attach_item_index, false);
@@ -205,12 +205,12 @@ namespace Ire
 							break;
 						case("Count"):
 
-							var label_count = data as dfLabel;
+							var label_count = control as dfLabel;
 							label_count.Text = string.Format(Util.LocalizedContentsString("COUNT"), Util.ConvertNumberForm(post.attach_item_count));
 							break;
 						case("Time"):
 
-							var label_time = data as dfLabel;
+							var label_time = control as dfLabel;
 							// More than 60 seconds left shows the formatted time; 60 or fewer
 							// shows "SOON" (61 gives a time, 60 gives "SOON").
 							if(post.remain_sec > 60)
@@ -219,14 +219,14 @@ namespace Ire
 								label_time.Text = string.Format(Util.LocalizedContentsString("TimesAfterRemove"), "SOON");
 							break;
 						case("Receive"):
-							var binding = data.GetComponent<ButtonDataBinding>();
+							var binding = control.GetComponent<ButtonDataBinding>();
 							// The row carries its own PostData, so a click hands that exact mail
 							// to ReceivePost.
 							binding.data = post;
 							binding.click_binding = ReceivePost;
 							break;
 						case("Icon"):
-							var sprite_icon = data as dfSprite;
+							var sprite_icon = control as dfSprite;
 							var post_reward_type = (WelvaDex.RewardType)post.attach_type;
 							switch(post_reward_type)
 							{
