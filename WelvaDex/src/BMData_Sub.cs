@@ -534,7 +534,6 @@ namespace WelvaDex
         /// </summary>
         public static PurePacket Create<T>(T _packet) where T : new()
         {
-            PurePacket newPurePacket;
             Type type = _packet.GetType();
 
             // The check fails early with an exception for any class that lacks [Serializable]. It
@@ -544,13 +543,11 @@ namespace WelvaDex
             // The pid comes from _packet.ToString(). Without an override, that is the full type
             // name, for example "WelvaDex.Req_Login". If a packet class overrides ToString, the
             // lookup uses that text instead.
-            newPurePacket = new PurePacket()
+            return new PurePacket()
             {
                 pid = GetPID(_packet.ToString()),
                 packet = JsonHelper.Serialize<T>(_packet)
             };
-
-            return newPurePacket;
         }
 
         /// <summary>
@@ -566,8 +563,7 @@ namespace WelvaDex
             // has that exact name. So every request class name must exactly match an enum member.
             PACKET_ID pID = (PACKET_ID)Enum.Parse(typeof(PACKET_ID), str[1]);
 
-            var ret = pID.Parse<int>(0);//기본값 0;
-            return ret;
+            return pID.Parse<int>(0);//기본값 0;
         }
 
         /// <summary>
@@ -579,8 +575,7 @@ namespace WelvaDex
         {
             if (!Attribute.IsDefined(typeof(T), typeof(System.SerializableAttribute))) throw new System.Exception("Packet class should be serialized."); // 패킷 클래스는 시리얼라이즈 되어져야한다.
 
-            var ret = JsonHelper.Deserialize<T>(packet);
-            return ret;
+            return JsonHelper.Deserialize<T>(packet);
         }
 
         /// <summary>
@@ -590,9 +585,7 @@ namespace WelvaDex
         public string Serialize()
         {
 
-            var ret = Security.AESEncrypt(JsonHelper.Serialize<PurePacket>(this));
-
-            return ret;
+            return Security.AESEncrypt(JsonHelper.Serialize<PurePacket>(this));
         }
 
         /// <summary>
@@ -601,8 +594,7 @@ namespace WelvaDex
         /// </summary>
         public static PurePacket Deserialize(string _serializedString)
         {
-            var ret = JsonHelper.Deserialize<PurePacket>(Security.AESDecrypt(_serializedString));
-            return ret;
+            return JsonHelper.Deserialize<PurePacket>(Security.AESDecrypt(_serializedString));
         }
     }
     #endregion
