@@ -118,17 +118,17 @@ namespace GameServerStandIn
 		public Res_TimeEventCheck TimeEventCheck()
 		{
 			Res_TimeEventCheck res = new Res_TimeEventCheck();
-			int left = Elapsed();
+			int elapsed = Elapsed();
 			foreach (EventPhase phase in time_event_phases)
 			{
-				if (left < phase.sec)
+				if (elapsed < phase.sec)
 				{
 					res.event_type = phase.event_type;
 					res.event_status = phase.event_status;
-					res.remain_sec = phase.sec - left;
+					res.remain_sec = phase.sec - elapsed;
 					return res;
 				}
-				left -= phase.sec;
+				elapsed -= phase.sec;
 			}
 			if (time_event_phases.Count > 0)
 			{
